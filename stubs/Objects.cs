@@ -144,6 +144,14 @@ namespace UnityEngine
 		}
 
 		/// <summary>
+		/// Host: every component of that type or a subtype.
+		/// </summary>
+		public Component[] GetComponents(Type type)
+		{
+			return this.components.FindAll(delegate(Component component) { return type.IsInstanceOfType(component); }).ToArray();
+		}
+
+		/// <summary>
 		/// Host: calls the named method with its argument on each enabled behaviour of this
 		/// object, as the engine does for a trigger entry or a collision.
 		/// </summary>
