@@ -125,10 +125,13 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Host: an empty scene and a fresh start: no objects, settings, input, quit or load.
+		/// Host: an empty scene and a fresh start at time 0: no objects, settings, input, quit or
+		/// load.
 		/// </summary>
 		public static void Reset()
 		{
+			Engine.mFrames = 0;
+			Engine.now = 0;
 			Engine.objects.Clear();
 			Engine.destroyed.Clear();
 			Engine.levelToLoad = null;

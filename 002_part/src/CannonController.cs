@@ -140,8 +140,8 @@ public class CannonController : UnityEngine.MonoBehaviour
 				this.elapsedTime = this.mStartTime - UnityEngine.Time.time;
 				if (this.elapsedTime <= 0f)
 				{
-					// removeCannon moves the cannon only one frame's step here; OnGUI returns
-					// before this branch once mblnTimeUp is set.
+					// removeCannon takes the first step here; FixedUpdate moves the cannon on
+					// once mblnTimeUp is set.
 					this.removeCannon();
 					this.mblnTimeUp = true;
 					return;
@@ -300,6 +300,7 @@ public class CannonController : UnityEngine.MonoBehaviour
 	{
 		if (this.mblnTimeUp == true)
 		{
+			this.removeCannon();
 			return;
 		}
 		// Crate destruction ends the level: the counters are cleared, the time is stored and the
@@ -509,10 +510,11 @@ public class CannonController : UnityEngine.MonoBehaviour
 		}
 		else
 		{
-			// GetButton is true in every physics step while the button is held, so one shot is
-			// fired per step; fireRate and nextFire are not read.
-			if (UnityEngine.Input.GetButton("Fire1"))
+			// GetButton is true in every physics step while the button is held, so a shot is
+			// fired at most once every fireRate seconds.
+			if (UnityEngine.Input.GetButton("Fire1") && UnityEngine.Time.time > this.nextFire)
 			{
+				this.nextFire = UnityEngine.Time.time + this.fireRate;
 				this.audio.Play();
 				UnityEngine.Rigidbody clickedProjectile = (UnityEngine.Rigidbody)UnityEngine.Object.Instantiate(this.projectile, this.launcher.transform.position, this.launcher.transform.rotation);
 				UnityEngine.Vector3 clickedVelocity = this.launcher.transform.TransformDirection(new UnityEngine.Vector3(0f, 0f, (float)this.speed));

@@ -402,8 +402,8 @@ public class MaceMinigame: MonoBehaviour
 		if (CheckCollision.getGameCompleted() == true)
 		{	
 			
-			// Stores the whole seconds of this run, replacing any earlier time for the level.
-			PlayerPrefs.SetInt(("level" + mLevelLoaded) + "Time", (int)elapsedTime);					
+			// Keeps the level's fastest whole-second time.
+			setFastestTime();
 			
 			
 			if (mLevelLoaded < 9)//Still levels available.
@@ -532,9 +532,7 @@ public class MaceMinigame: MonoBehaviour
 						
 						setPreviousTouchAsVector3(Input.GetTouch(0).position.x, Input.GetTouch(0).position.y);
 						
-						// This records the position of this component's own transform, not the
-						// handle's.
-						recordHandleMovement(transform.position.x, transform.position.y);						
+						recordHandleMovement(handle.transform.position.x, handle.transform.position.y);						
 					}					
 				}
 				else	if (objectName == "Volume Slider") 

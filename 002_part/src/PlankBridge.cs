@@ -1008,7 +1008,7 @@ public class PlankBridge : MonoBehaviour {
 						
 						 if (this.levelReached == 1)
 						 {
-						 		PlayerPrefs.SetInt(string.Empty, 2);						
+						 		PlayerPrefs.SetInt("currentLevelEdge", 2);						
 						 		glow.enabled = true;
 						 		levelReached = 2;
 						 		// While the coroutine waits, OnGUI keeps running. detroyPlanks
