@@ -45,7 +45,7 @@ public static class Program
 					Screen.height = int.Parse(words[2]);
 					break;
 				case "platform 1":
-					Application.platform = (RuntimePlatform)Enum.Parse(typeof(RuntimePlatform), words[1]);
+					Application.platform = (RuntimePlatform)Enum.Parse(typeof(RuntimePlatform), words[1], true);
 					break;
 				case "pref 2":
 					PlayerPrefs.SetInt(words[1], int.Parse(words[2]));
@@ -63,7 +63,7 @@ public static class Program
 					if (words[1] != "none")
 					{
 						Touch touch = new Touch();
-						touch.phase = (TouchPhase)Enum.Parse(typeof(TouchPhase), words[1]);
+						touch.phase = (TouchPhase)Enum.Parse(typeof(TouchPhase), words[1], true);
 						touch.position = new Vector2(Program.Number(words[2]), Program.Number(words[3]));
 						Input.touch = touch;
 					}
