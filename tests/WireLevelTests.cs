@@ -20,9 +20,10 @@ public class WireLevelTests
 	[Fact]
 	public void ASlowerRunKeepsTheFastestTimeAndAFirstRunWritesItsTime()
 	{
-		Start(1, "Level One");
+		Play.Fresh("platform Android", "load \"Level One\"", "touch Began 280 90", "step 1");
 		Finish("1.5");
 		Assert.Equal(1, PlayerPrefs.GetInt("level1Time"));
+		Assert.Equal(2, PlayerPrefs.GetInt("currentLevel"));
 		Play.Run("pref currentLevel 1", "load \"Level One\"", "touch Began 280 90", "step 1");
 		Finish("3.5");
 		Assert.Equal(1, PlayerPrefs.GetInt("level1Time"));

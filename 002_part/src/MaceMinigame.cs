@@ -84,6 +84,10 @@ public class MaceMinigame: MonoBehaviour
 		}
 		
 		mLevelLoaded = PlayerPrefs.GetInt("currentLevel");
+		if (mLevelLoaded == 0)
+		{
+			mLevelLoaded = 1;
+		}
 		
 		AudioSourceLightning = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
         AudioSourceLightning.loop = false;
