@@ -143,5 +143,6 @@ public class BridgeTests
 		Assert.InRange(player.transform.position.z, 0f, 0.1f);
 		Assert.Equal(180f, player.transform.eulerAngles.y, 1);
 		Assert.Equal(3f, player.transform.position.x, 2);
+		Assert.False(player.playerIsMoving());
 	}
 }

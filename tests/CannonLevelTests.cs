@@ -73,5 +73,9 @@ public class CannonLevelTests
 		Assert.True(Play.Playing("Shot"));
 		Play.Run("touch Began 205 96", "step 1", "touch none", "step 1");
 		Assert.Equal(2, Play.Count("Cannon Ball(Clone)"));
+		// A touch on crate 1, which has no rigidbody, lets go of the cannon, so the next touch on
+		// it fires again.
+		Play.Run("touch Began 688 240", "step 1", "touch Began 205 96", "step 1");
+		Assert.Equal(3, Play.Count("Cannon Ball(Clone)"));
 	}
 }

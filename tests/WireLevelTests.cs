@@ -62,6 +62,12 @@ public class WireLevelTests
 		Assert.Null(Play.Find("Lightning 1"));
 		Play.Run("click 50 50", "step 1");
 		Assert.Equal("(-4, -5, 0)", Play.Find("Handle Smaller").position.ToString());
+		// A touch on the wire at (0, 0), which has no rigidbody, is a touch on nothing.
+		System.IO.StringWriter report = new System.IO.StringWriter();
+		System.Console.SetOut(report);
+		Play.Run("touch Began 400 240", "step 1");
+		System.Console.SetOut(new System.IO.StreamWriter(System.Console.OpenStandardOutput()) { AutoFlush = true });
+		Assert.Equal(string.Empty, report.ToString());
 		Assert.Equal(0f, Play.Find("Handle Smaller").eulerAngles.z, 2);
 		Play.Run("touch Began 280 90", "step 1");
 		Finish("2.5");
@@ -110,6 +116,13 @@ public class WireLevelTests
 		game.recordHandleMovement(60f, 60f);
 		game.recordHandleMovement(10f, 10f);
 		Assert.Equal(42, game.mCurrentPosInArray);
+		// A long run records more points than the 5000 the path starts with.
+		for (int i = 0; i < 4960; i++)
+		{
+			game.recordHandleMovement(100f + i, 100f + i);
+		}
+		Assert.Equal(5002, game.mCurrentPosInArray);
+		Assert.Equal(5059f, game.xPos[5001]);
 	}
 
 	[Fact]

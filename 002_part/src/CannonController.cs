@@ -374,10 +374,10 @@ public class CannonController : UnityEngine.MonoBehaviour
 			UnityEngine.RaycastHit hit = default(UnityEngine.RaycastHit);
 			UnityEngine.Vector3 touchPoint = new UnityEngine.Vector3(UnityEngine.Input.GetTouch(0).position.x, UnityEngine.Input.GetTouch(0).position.y, 0f);
 			UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(touchPoint);
-			if (UnityEngine.Physics.Raycast(ray, out hit))
+			if (UnityEngine.Physics.Raycast(ray, out hit) && hit.rigidbody != null)
 			{
-				// This reads the rigidbody of the object hit, so a collider without one cannot be
-				// used here.
+				// This reads the rigidbody of the object hit, so a collider without one counts as a
+				// touch on anything else.
 				touchedName = hit.rigidbody.gameObject.name;
 			}
 			if (touchedName == "Volume Slider")

@@ -132,7 +132,7 @@ public class MaceMinigame: MonoBehaviour
 		}
 		else if (soundName == "shock")
 		{
-			if (AudioSourceMetalGrind.isPlaying == false)
+			if (AudioSourceLightning.isPlaying == false)
 			{
 				AudioSourceLightning.Play();
 			}	
@@ -505,7 +505,7 @@ public class MaceMinigame: MonoBehaviour
 				
 				var pos2 = new Vector3(Input.GetTouch(0).position.x, Input.GetTouch(0).position.y, 0);
 				var ray = Camera.main.ScreenPointToRay (pos2);
-				if (Physics.Raycast(ray, out hit, Mathf.Infinity))				
+				if (Physics.Raycast(ray, out hit, Mathf.Infinity) && hit.rigidbody != null)
 				{
 					objectName = hit.rigidbody.gameObject.name;
 				}									
@@ -606,12 +606,12 @@ public class MaceMinigame: MonoBehaviour
 		}
 		else
 		{
-			firstOccuranceOfValueInArray = 0;
+			firstOccuranceOfValueInArray = mCurrentPosInArray;
 		}
 		
 		
-		// Only the last 40 recorded points are searched once 40 or more exist, so a revisit older
-		// than that is recorded again.
+		// All points are searched while fewer than 40 exist, and only the last 40 once 40 or more
+		// do, so a revisit older than that is recorded again.
 		for (x=mCurrentPosInArray - firstOccuranceOfValueInArray;x<mCurrentPosInArray;x++)
     	{	
       		// A point matches when it lies within 0.3 of a stored value in 0.1 steps; float
@@ -658,6 +658,12 @@ public class MaceMinigame: MonoBehaviour
       		mCurrentPosInArray += 1;
     	}	
 		
+		// A full path buffer doubles, so a long run keeps every point.
+		if (mCurrentPosInArray == xPos.Length)
+		{
+			System.Array.Resize(ref xPos, xPos.Length * 2);
+			System.Array.Resize(ref yPos, yPos.Length * 2);
+		}
 	}
 
 	public virtual void  moveMace (){
@@ -748,7 +754,7 @@ public class MaceMinigame: MonoBehaviour
 		volumeSlider.position = sliderPos;
 		pointLight.gameObject.active = false;
 	
-		// Path buffers hold 5000 points; the write index is not bounded against this size.
+		// Path buffers start with 5000 points; recordHandleMovement doubles them when full.
 		xPos = new float[5000];
 		yPos = new float[5000];	
 		

@@ -83,7 +83,7 @@ public class RemoteMove : MonoBehaviour
         string axis = null;
         float distance = 0;
         // Nothing happens until sendArray clears bCompletedArrayMoves. It is only set again once
-        // the second sequence finishes at index 6.
+        // the second sequence finishes at index 6, or the first when the second is skipped.
         if (!this.bCompletedArrayMoves)
         {
             {
@@ -423,8 +423,8 @@ public class RemoteMove : MonoBehaviour
                                         }
                                     }
                                 }
-                                // This is the only place the moving flag is cleared, and only once
-                                // the second walk has ended.
+                                // The moving flag is cleared once the second walk has ended, or
+                                // below when the second sequence is skipped.
                                 if (this.bMovedPlayerB == true) this.bPlayerIsMoving = false;
                             }
                             else
@@ -462,6 +462,13 @@ public class RemoteMove : MonoBehaviour
                             }
                         }
                     }
+                    // With the second sequence skipped, the first one's walk and rotation complete
+                    // the move.
+                    else if ((this.bRotated == true) && (this.bMovedPlayer == ii))
+                    {
+                        this.bCompletedArrayMoves = true;
+                        this.bPlayerIsMoving = false;
+                    }
                     i++;
                 }
             }
@@ -469,7 +476,8 @@ public class RemoteMove : MonoBehaviour
     }
 
     /// <summary>
-    /// This stays true from sendArray until the second sequence's walk reaches its marker.
+    /// This stays true from sendArray until the second sequence's walk reaches its marker, or the
+    /// first sequence ends when the second is skipped.
     /// </summary>
     public virtual bool playerIsMoving()
     {
