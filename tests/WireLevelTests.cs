@@ -62,13 +62,13 @@ public class WireLevelTests
 		Assert.Null(Play.Find("Lightning 1"));
 		Play.Run("click 50 50", "step 1");
 		Assert.Equal("(-4, -5, 0)", Play.Find("Handle Smaller").position.ToString());
+		Assert.Equal(0f, Play.Find("Handle Smaller").eulerAngles.z, 2);
 		// A touch on the wire at (0, 0), which has no rigidbody, is a touch on nothing.
 		System.IO.StringWriter report = new System.IO.StringWriter();
 		System.Console.SetOut(report);
 		Play.Run("touch Began 400 240", "step 1");
 		System.Console.SetOut(new System.IO.StreamWriter(System.Console.OpenStandardOutput()) { AutoFlush = true });
 		Assert.Equal(string.Empty, report.ToString());
-		Assert.Equal(0f, Play.Find("Handle Smaller").eulerAngles.z, 2);
 		Play.Run("touch Began 280 90", "step 1");
 		Finish("2.5");
 		Assert.Equal(2, PlayerPrefs.GetInt("level9Time"));
